@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ia
+{
+    public partial class InspectForm : Form
+    {
+    }
+}
