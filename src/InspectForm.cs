@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ia.Properties;
 using PacketDotNet;
 using SharpPcap;
+using SharpPcap.LibPcap;
 
 namespace ia
 {
@@ -172,10 +173,10 @@ namespace ia
 		private int GetNetCardCount()
 		{
 			int num = 0;
-			foreach (LivePcapDevice item in (ReadOnlyCollection<LivePcapDevice>)LivePcapDeviceList.New())
+			foreach (LibPcapLiveDevice item in (ReadOnlyCollection<LibPcapLiveDevice>)LibPcapLiveDeviceList.New())
 			{
-				LivePcapDevice current = item;
-				if (!current.Description.StartsWith("VM"))
+				LibPcapLiveDevice current = item;
+				if (!(current.Description ?? "").StartsWith("VM"))
 				{
 					byte[] array = new byte[6];
 					Native.GetMacAddress(current.Name, array);
@@ -210,13 +211,10 @@ namespace ia
 			Thread.Sleep(500);
 			this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n";
 			this.label1.Refresh();
-			foreach (LivePcapDevice current in (ReadOnlyCollection<LivePcapDevice>)LivePcapDeviceList.New())
+			foreach (LibPcapLiveDevice current in (ReadOnlyCollection<LibPcapLiveDevice>)LibPcapLiveDeviceList.New())
 			{
-				if (!current.Description.StartsWith("VM"))
+				if (!(current.Description ?? "").StartsWith("VM"))
 				{
-					// The 2000 ms read timeout makes GetNextPacket return null when nothing
-					// arrives, which ends the wait for this adapter.
-					current.Open(DeviceMode.Promiscuous, 2000);
 					byte[] array = new byte[6];
 					Native.GetMacAddress(current.Name, array);
 					byte[] array2 = new byte[36];
@@ -262,12 +260,16 @@ namespace ia
 					// still probed.
 					try
 					{
+						// MaxResponsiveness hands each packet over at once; GetNextPacket stops
+						// returning PacketRead when nothing arrives within the 2000 ms read
+						// timeout, which ends the wait for this adapter.
+						current.Open(DeviceModes.Promiscuous | DeviceModes.MaxResponsiveness, 2000);
 						current.SendPacket(array2);
 						// The filter is set after sending, and only packets matching "pppoed" are
 						// read back.
 						current.Filter = "pppoed";
-						RawPacket rawPacket;
-						while ((rawPacket = current.GetNextPacket()) != null)
+						PacketCapture rawPacket;
+						while (current.GetNextPacket(out rawPacket) == GetPacketStatus.PacketRead)
 						{
 							// Only a packet whose byte 15 equals 7 counts as an answer. Other
 							// packets are skipped and reading continues.

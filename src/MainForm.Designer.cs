@@ -75,6 +75,7 @@ namespace ia
 			this.cmAcct = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.断开连接ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.退出程序ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.删除退出记忆ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.picLogon = new System.Windows.Forms.PictureBox();
 			this.timer1 = new System.Windows.Forms.Timer(this.components);
 			this.picPassword = new System.Windows.Forms.PictureBox();
@@ -455,9 +456,10 @@ namespace ia
 			// 
 			this.cmAcct.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.断开连接ToolStripMenuItem,
+									this.删除退出记忆ToolStripMenuItem,
 									this.退出程序ToolStripMenuItem1});
 			this.cmAcct.Name = "cmAcct";
-			this.cmAcct.Size = new System.Drawing.Size(123, 48);
+			this.cmAcct.Size = new System.Drawing.Size(147, 70);
 			this.cmAcct.MouseLeave += new System.EventHandler(this.CmAcctMouseLeave);
 			// 
 			// 断开连接ToolStripMenuItem
@@ -473,6 +475,13 @@ namespace ia
 			this.退出程序ToolStripMenuItem1.Size = new System.Drawing.Size(122, 22);
 			this.退出程序ToolStripMenuItem1.Text = "退出程序";
 			this.退出程序ToolStripMenuItem1.Click += new System.EventHandler(this.退出程序ToolStripMenuItem1Click);
+			// 
+			// 删除退出记忆ToolStripMenuItem
+			// 
+			this.删除退出记忆ToolStripMenuItem.Name = "删除退出记忆ToolStripMenuItem";
+			this.删除退出记忆ToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
+			this.删除退出记忆ToolStripMenuItem.Text = "删除退出记忆";
+			this.删除退出记忆ToolStripMenuItem.Click += new System.EventHandler(this.删除退出记忆ToolStripMenuItemClick);
 			// 
 			// picLogon
 			// 
@@ -629,6 +638,7 @@ namespace ia
 		private System.Windows.Forms.ToolStripMenuItem 断开连接ToolStripMenuItem;
 		private System.Windows.Forms.PictureBox picLogon;
 		private System.Windows.Forms.ToolStripMenuItem 退出程序ToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem 删除退出记忆ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem 断开连接ToolStripMenuItem1;
 		private System.Windows.Forms.Timer timer1;
 		private System.Windows.Forms.PictureBox picPassword;

@@ -33,8 +33,8 @@ namespace ia
 		private DateTime connectedTime;
 		private int clickedLeftBtn = 1;
 
-		private String serverParamsUrl = "http://203.0.113.168:808/ics/index.php?controller=Client&action=Params";
-		private String updateUrl = "http://203.0.113.168:808/ics/index.php?controller=Client&action=update";
+		private String serverParamsUrl = ia.Properties.Settings.Default.ServerParamsUrl;
+		private String updateUrl = ia.Properties.Settings.Default.UpdateUrl;
 		private String helpFile = "help_cz.chm";
 		
 		public static String speedTestUrl = "";
@@ -619,7 +619,7 @@ namespace ia
 		
 		void TbUserNameMouseClick(object sender, MouseEventArgs e)
 		{
-			if (this.tbUserName.Text == "输入上网账号") {
+			if (this.tbUserName.Text == "输入帐号") {
 				this.tbUserName.Text = "";
 			}
 		}
@@ -645,11 +645,15 @@ namespace ia
 		
 		void PictureBox2MouseClick(object sender, MouseEventArgs e)
 		{
-			DialogResult res = MessageBox.Show("是否要断开网络并退出程序？", "关闭提示",
-			                MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-			                MessageBoxDefaultButton.Button2);
-			if (res == DialogResult.Yes)
+			ia.Properties.Settings set = ia.Properties.Settings.Default;
+			if (!set.CloseActionSaved) {
+				new OnCloseForm(this).Show();
+			} else if (set.CloseAction == 1) {
+				this.ShowInTaskbar = true;
+				this.WindowState = FormWindowState.Minimized;
+			} else if (set.CloseAction == 2) {
 				Close();
+			}
 		}
 		
 		void PictureBox1MouseClick(object sender, MouseEventArgs e)
@@ -1309,7 +1313,7 @@ namespace ia
 					MessageBox.Show("请输入手机号码", "系统提示");
 					return;
 				}
-				String url = "http://203.0.113.162:808/sms?phone=" + phone + "&server=1&newuser=0";
+				String url = ia.Properties.Settings.Default.SmsUrl + "?phone=" + phone + "&server=1&newuser=0";
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 				req.Method = "GET";
 				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();

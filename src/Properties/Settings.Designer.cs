@@ -86,6 +86,33 @@ namespace ia.Properties {
                 this["CloseActionSaved"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.168:808/ics/index.php?controller=Client&action=Params")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string ServerParamsUrl {
+            get {
+                return ((string)(this["ServerParamsUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.168:808/ics/index.php?controller=Client&action=update")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string UpdateUrl {
+            get {
+                return ((string)(this["UpdateUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.162:808/sms")]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public string SmsUrl {
+            get {
+                return ((string)(this["SmsUrl"]));
+            }
+        }
     }
 }
 
