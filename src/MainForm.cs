@@ -222,6 +222,7 @@ namespace ia
 			
 			HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 			HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+			resp.Close();
 		}
 		
 		private void DialerConnected()
@@ -484,6 +485,7 @@ namespace ia
 	            HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
 	
 	            byte[] buffer = this.ReadTotalData(resp.GetResponseStream());
+	            resp.Close();
 	            if (null == buffer)
 	            {
 	                return version;
@@ -1118,6 +1120,7 @@ namespace ia
 	            HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
 	
 	            byte[] buffer = this.ReadTotalData(resp.GetResponseStream());
+	            resp.Close();
 	            if (null == buffer)
 	            {
 	                return;
@@ -1296,6 +1299,7 @@ namespace ia
 				String url = this.onlineUrl + "?u=" + MakeEncodeUserName();
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+				resp.Close();
 			} catch (Exception)
 			{
 			}
