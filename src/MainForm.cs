@@ -180,6 +180,7 @@ namespace ia
 				// It all went okay.
 				DialerConnected();
 				this.timer1.Enabled = true;
+				this.timer2.Enabled = true;
 				if(!this.backgroundWorker1.IsBusy)
 				{
 					this.backgroundWorker1.RunWorkerAsync();
@@ -258,7 +259,6 @@ namespace ia
 			//open block
 			Native.Block();
 			
-			this.timer2.Enabled = true;
 			//获取服务器参数数据
 			GetServerParam(serverParamsUrl + "&u=" + this.tbUserName.Text);
 			

@@ -125,10 +125,9 @@ namespace ia.Tests
 		{
 			Ui.Reset();
 			Ui.Run(() => {
-				MainForm form = Ui.Dial(User, Password);
-				Ui.Call(form, "Timer2Tick", form, EventArgs.Empty);
+				Ui.Dial(User, Password);
+				Ui.Until(() => Regex.IsMatch(Ui.Read(Ui.ServerLog), "/online\\?u=[0-9a-f]{32}[0-9]{4}01" + User), 40);
 			});
-			Assert.Matches("/online\\?u=[0-9a-f]{32}[0-9]{4}01" + User, Ui.Read(Ui.ServerLog));
 		}
 
 		[Fact]
@@ -222,12 +221,12 @@ namespace ia.Tests
 			Ui.Reset();
 			Ui.Run(() => {
 				MainForm form = Ui.Shown();
+				NotifyIcon tray = Ui.Get<NotifyIcon>(form, "notifyIcon1");
 				Ui.Call(form, "PictureBox1MouseClick", form, null);
-				Ui.Until(() => !form.Visible);
-				Assert.True(Ui.Get<NotifyIcon>(form, "notifyIcon1").Visible);
+				Ui.Until(() => !form.Visible && tray.Visible);
 				Ui.Call(form, "NotifyIcon1MouseClick", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-				Ui.Until(() => form.WindowState == FormWindowState.Normal);
-				Assert.False(Ui.Get<NotifyIcon>(form, "notifyIcon1").Visible);
+				// Shown again under the program's own message loop; a test's DoEvents loop leaves it hidden under Mono.
+				Ui.Until(() => form.WindowState == FormWindowState.Normal && !tray.Visible);
 			});
 		}
 
@@ -274,6 +273,19 @@ namespace ia.Tests
 				Assert.Contains(Ui.Open<MessageForm>(), m => m.message.Contains("已经是"));
 			});
 			Assert.Single(StubLines(), "autoUpdate.exe ");
+		}
+
+		[Fact]
+		public void HelpOpensTheHelpFileBesideTheProgram()
+		{
+			Ui.Reset();
+			Ui.Run(() => {
+				// The program's ApplicationBase ends with '/'; the test host's does not.
+				AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetMethod("getSetup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(AppDomain.CurrentDomain, null);
+				setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+				Ui.Call(Ui.Shown(), "帮助ToolStripMenuItemClick", null, EventArgs.Empty);
+				Ui.Until(() => StubLines().Contains("help_cz.chm "));
+			});
 		}
 
 		[Fact]
