@@ -1,5 +1,5 @@
 // Stand-in for the ISP's native helper library (not available): compiled into ia.exe in its place.
-// GetMacAddress does the real work; Block is a plain stand-in; IsOk reports whether a network is available.
+// GetMacAddress does the real work; Block is a plain stand-in; IsOk reports whether an adapter other than loopback is up.
 using System;
 using System.Net.NetworkInformation;
 
@@ -24,9 +24,15 @@ namespace ia
 		{
 		}
 
+		// Mono's NetworkInterface.GetIsNetworkAvailable answers true with every adapter down.
 		public static int IsOk()
 		{
-			return NetworkInterface.GetIsNetworkAvailable() ? 1 : 0;
+			foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces()) {
+				if (ni.OperationalStatus == OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback) {
+					return 1;
+				}
+			}
+			return 0;
 		}
 	}
 }

@@ -121,6 +121,25 @@ namespace ia.Tests
 		}
 
 		[Fact]
+		public void LostNetworkLogsOutAndTellsTheUser()
+		{
+			string adapter = Environment.GetEnvironmentVariable("CLIENT_IFACE");
+			Assert.False(string.IsNullOrEmpty(adapter), "run through tests/run.sh, inside its network namespace");
+			Ui.Reset();
+			Ui.Run(() => {
+				MainForm form = Ui.Dial(User, Password);
+				System.Diagnostics.Process.Start("ip", "link set " + adapter + " down").WaitForExit();
+				try {
+					Ui.Until(() => Ui.Open<MessageForm>().Any(m => m.message == "连接已断开，请稍后再拨号。"));
+					Ui.Until(() => Status(form) == "已断开连接");
+				} finally {
+					System.Diagnostics.Process.Start("ip", "link set " + adapter + " up").WaitForExit();
+				}
+			});
+			Assert.False(File.Exists(Line));
+		}
+
+		[Fact]
 		public void HeartbeatSendsTheEncodedUser()
 		{
 			Ui.Reset();

@@ -9,7 +9,7 @@ dotnet build -c Release tests/ia.Tests.csproj >/tmp/ia-build.log 2>&1 || { tail 
 bash stubs/pppoe-netns.sh down 2>/dev/null
 bash stubs/pppoe-netns.sh up || { echo "0 passed, 1 failed"; exit 1; }
 trap 'bash stubs/pppoe-netns.sh down' EXIT
-export ISP_PORT=18808 ISP_LOG=$(mktemp) STUBS_LOG=$(mktemp) DOTRAS_ACCOUNTS=$top/stubs/accounts.txt PPPOE_NETNS=ia-ac PPPOE_IFACE=ia-ac0
+export ISP_PORT=18808 ISP_LOG=$(mktemp) STUBS_LOG=$(mktemp) DOTRAS_ACCOUNTS=$top/stubs/accounts.txt PPPOE_NETNS=ia-ac PPPOE_IFACE=ia-ac0 CLIENT_IFACE=ia-cl0
 export PATH=$top/stubs/bin:$PATH
 ip netns exec ia-client bash -c '
 python3 stubs/isp_server.py $ISP_PORT $ISP_LOG & server=$!
