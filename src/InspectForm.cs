@@ -150,7 +150,7 @@ namespace ia
 					{
 						if (!num.Equals(0))
 						{
-							rectangle.Width = num2 - rectangle.X + 1;
+							rectangle.Width = num2 - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
 							region.Union(rectangle);
 						}
 					}

@@ -254,7 +254,8 @@ namespace ia
 			Process mmonProcess = System.Diagnostics.Process.Start("mmon.exe");
 			if(monProcess == null || mmonProcess == null)
 			{
-				this.Logout(true);
+				this.Invoke(new MethodInvoker(delegate { this.Logout(true); }));
+				return;
 			}
 			//open block
 			Native.Block();
@@ -264,7 +265,7 @@ namespace ia
 			
 			//展示广告
 			if(adUrl != "" && ! adUrl.Equals("NULL"))
-				webBrowser1.Navigate(adUrl);
+				this.Invoke(new MethodInvoker(delegate { webBrowser1.Navigate(adUrl); }));
 			
 			//弹出公告
 			if(noticeUrl != "" && ! noticeUrl.Equals("NULL"))
@@ -329,6 +330,7 @@ namespace ia
 		{
 			this.picLogon.Enabled = false;
 			this.timer1.Enabled = false;
+			this.timer2.Enabled = false;
 			this.labStatus.Text = "正在断开连接，请稍后...";
 			this.labStatus.Refresh();
 			if (!isConnected) {
@@ -396,7 +398,7 @@ namespace ia
 					{
 						if (IsFirstPixelInMask == false)
 						{
-							r.Width = col - r.X + 1;
+							r.Width = col - r.X + (PixelColor == TransparentColor ? 0 : 1);
 							rgn.Union(r);
 						}
 					}
@@ -1180,7 +1182,7 @@ namespace ia
 			//显示连接时长
 			DateTime nowTime = DateTime.Now;
 			TimeSpan ts = nowTime - connectedTime;
-			this.labShowTime.Text = ts.Hours + "小时" + ts.Minutes + "分钟" + ts.Seconds +"秒";
+			this.labShowTime.Text = (int)ts.TotalHours + "小时" + ts.Minutes + "分钟" + ts.Seconds +"秒";
 			this.labShowTime.Refresh();
 			
 			//检测连接是否还在？
@@ -1268,7 +1270,7 @@ namespace ia
 		
 		void BackgroundWorker2DoWork(object sender, DoWorkEventArgs e)
 		{
-			this.Logout(true);
+			this.Invoke(new MethodInvoker(delegate { this.Logout(true); }));
 		}
 		
 		void BackgroundWorker2RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1279,6 +1281,7 @@ namespace ia
 		{
 			ia.Properties.Settings set = ia.Properties.Settings.Default;
 			set.CloseActionSaved = false;
+			set.Save();
 		}
 		
 		//如何修改密码
@@ -1309,7 +1312,7 @@ namespace ia
 		private void getPassword()
 		{
 			try {
-				String phone = this.tbUserName.Text;
+				String phone = (String)this.Invoke(new Func<String>(delegate { return this.tbUserName.Text; }));
 				if (phone.IndexOf("@") > -1) {
 					phone = phone.Substring(0, phone.IndexOf("@"));
 				}
@@ -1317,7 +1320,7 @@ namespace ia
 					MessageBox.Show("请输入手机号码", "系统提示");
 					return;
 				}
-				String url = ia.Properties.Settings.Default.SmsUrl + "?phone=" + phone + "&server=1&newuser=0";
+				String url = ia.Properties.Settings.Default.SmsUrl + "?phone=" + Uri.EscapeDataString(phone) + "&server=1&newuser=0";
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
 				req.Method = "GET";
 				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();

@@ -43,7 +43,7 @@ namespace ia
 					{
 						if (!num.Equals(0))
 						{
-							rectangle.Width = num2 - rectangle.X + 1;
+							rectangle.Width = num2 - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
 							region.Union(rectangle);
 						}
 					}
@@ -70,12 +70,14 @@ namespace ia
 			labAverageVal.Text = "";
 			lastDownloadedSize = 0L;
 			timer1.Enabled = false;
+			HttpWebResponse responseStream = null;
 			try
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-				HttpWebResponse responseStream = (HttpWebResponse)request.GetResponse();
+				responseStream = (HttpWebResponse)request.GetResponse();
+				// ContentLength is -1 when the server sends no length; the bar then stays empty.
 				long contentLength = responseStream.ContentLength;
-				progressBar1.Maximum = (int)contentLength;
+				progressBar1.Maximum = (int)Math.Max(contentLength, 0L);
 				Stream stream = responseStream.GetResponseStream();
 				long num = 0L;
 				DateTime now = DateTime.Now;
@@ -91,10 +93,13 @@ namespace ia
 					// Lets timer ticks and repaints run between reads, because the download blocks
 					// the UI thread.
 					Application.DoEvents();
-					progressBar1.Value = (int)num;
-					// Integer percent: 512,000 of 1,024,000 bytes gives 50.
-					labStatus.Text = (num * 100L / contentLength).ToString();
-					labStatus.Text += "%";
+					if (contentLength > 0)
+					{
+						progressBar1.Value = (int)num;
+						// Integer percent: 512,000 of 1,024,000 bytes gives 50.
+						labStatus.Text = (num * 100L / contentLength).ToString();
+						labStatus.Text += "%";
+					}
 					currentDownloadedSize = num;
 				}
 				stream.Close();
@@ -108,6 +113,13 @@ namespace ia
 			catch (Exception ex)
 			{
 				MessageBox.Show("下载数据错误：" + ex.Message);
+			}
+			finally
+			{
+				if (responseStream != null)
+				{
+					responseStream.Close();
+				}
 			}
 		}
 

@@ -51,7 +51,8 @@ class Handler(BaseHTTPRequestHandler):
             body = b"OK"
         self.send_response(200)
         self.send_header("Content-Type", ctype)
-        self.send_header("Content-Length", str(len(body)))
+        if url.query != "unsized":  # "?unsized": no length, the body ends when the connection closes
+            self.send_header("Content-Length", str(len(body)))
         self.end_headers()
         self.wfile.write(body)
 

@@ -155,10 +155,17 @@ namespace ia.Tests
 			Ui.Reset();
 			Ui.Run(() => {
 				MainForm form = Ui.Dial(User, Password);
-				Ui.Call(form, "PicLogonClick", form, EventArgs.Empty);
-				Ui.Until(() => Status(form) == "已断开连接");
+				// As under a debugger on Windows, a control touched off its own thread throws.
+				Control.CheckForIllegalCrossThreadCalls = true;
+				try {
+					Ui.Call(form, "PicLogonClick", form, EventArgs.Empty);
+					Ui.Until(() => Status(form) == "已断开连接");
+				} finally {
+					Control.CheckForIllegalCrossThreadCalls = false;
+				}
 				Assert.True(Ui.Get<TextBox>(form, "tbUserName").Enabled);
 				Assert.False(Ui.Get<bool>(form, "isConnected"));
+				Assert.False(Ui.Get<System.Windows.Forms.Timer>(form, "timer2").Enabled);
 			});
 			Assert.False(File.Exists(Line));
 		}

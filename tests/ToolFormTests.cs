@@ -30,6 +30,10 @@ namespace ia.Tests
 				Ui.Call(speed, "pictureBox1_Click", speed, EventArgs.Empty);
 				Assert.Equal("100%", Ui.Get<Label>(speed, "labStatus").Text);
 				Assert.Matches("^[0-9.]+M/S$", Ui.Get<Label>(speed, "labAverageVal").Text);
+				// A response without a length is still measured.
+				MainForm.speedTestUrl = Ui.Server + "/speed.bin?unsized";
+				Ui.Call(speed, "pictureBox1_Click", speed, EventArgs.Empty);
+				Assert.Matches("^[0-9.]+M/S$", Ui.Get<Label>(speed, "labAverageVal").Text);
 				MainForm.speedTestUrl = "NULL";
 				Ui.Call(speed, "pictureBox1_Click", speed, EventArgs.Empty);
 			});
