@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
@@ -124,8 +123,8 @@ namespace ia
 
 		/// <summary>
 		/// Builds the window shape from the bitmap. Each row is scanned, and every run of pixels
-		/// that differ from TransparentColor is added as a rectangle one pixel high. num is 1 while
-		/// the previous pixel was opaque.
+		/// that differ from TransparentColor is added as a rectangle one pixel high. previousOpaque
+		/// is 1 while the previous pixel was opaque.
 		/// </summary>
 		private Region BmpRgn(Bitmap Picture, Color TransparentColor)
 		{
@@ -135,32 +134,32 @@ namespace ia
 			region.MakeEmpty();
 			Rectangle rectangle = default(Rectangle);
 			rectangle.Height = 1;
-			int num = 0;
-			int num2 = 0;
-			for (int i = 0; i < height; i++)
+			int previousOpaque = 0;
+			int column = 0;
+			for (int row = 0; row < height; row++)
 			{
-				num = 0;
-				num2 = 0;
-				while (num2 < width)
+				previousOpaque = 0;
+				column = 0;
+				while (column < width)
 				{
-					Color pixel = Picture.GetPixel(num2, i);
+					Color pixel = Picture.GetPixel(column, row);
 					// The last column always closes an open run, so a run that reaches the right
 					// edge is still added.
-					if (num2 == width - 1 || pixel.Equals(TransparentColor))
+					if (column == width - 1 || pixel.Equals(TransparentColor))
 					{
-						if (!num.Equals(0))
+						if (!previousOpaque.Equals(0))
 						{
-							rectangle.Width = num2 - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
+							rectangle.Width = column - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
 							region.Union(rectangle);
 						}
 					}
-					else if (num.Equals(0))
+					else if (previousOpaque.Equals(0))
 					{
-						rectangle.X = num2;
-						rectangle.Y = i;
+						rectangle.X = column;
+						rectangle.Y = row;
 					}
-					num = ((!pixel.Equals(TransparentColor)) ? 1 : 0);
-					num2++;
+					previousOpaque = ((!pixel.Equals(TransparentColor)) ? 1 : 0);
+					column++;
 				}
 			}
 			return region;
@@ -172,18 +171,17 @@ namespace ia
 		/// </summary>
 		private int GetNetCardCount()
 		{
-			int num = 0;
-			foreach (LibPcapLiveDevice item in (ReadOnlyCollection<LibPcapLiveDevice>)LibPcapLiveDeviceList.New())
+			int count = 0;
+			foreach (LibPcapLiveDevice device in LibPcapLiveDeviceList.New())
 			{
-				LibPcapLiveDevice current = item;
-				if (!(current.Description ?? "").StartsWith("VM"))
+				if (!(device.Description ?? "").StartsWith("VM"))
 				{
-					byte[] array = new byte[6];
-					Native.GetMacAddress(current.Name, array);
-					num++;
+					byte[] macAddress = new byte[6];
+					Native.GetMacAddress(device.Name, macAddress);
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
@@ -192,7 +190,7 @@ namespace ia
 		/// </summary>
 		private void Inspect()
 		{
-			bool flag = false;
+			bool serverAnswered = false;
 			label1.Text = "";
 			Application.DoEvents();
 			this.pictureBox4.Image = Resources.inspect_pic_1;
@@ -211,51 +209,51 @@ namespace ia
 			Thread.Sleep(500);
 			this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n";
 			this.label1.Refresh();
-			foreach (LibPcapLiveDevice current in (ReadOnlyCollection<LibPcapLiveDevice>)LibPcapLiveDeviceList.New())
+			foreach (LibPcapLiveDevice device in LibPcapLiveDeviceList.New())
 			{
-				if (!(current.Description ?? "").StartsWith("VM"))
+				if (!(device.Description ?? "").StartsWith("VM"))
 				{
-					byte[] array = new byte[6];
-					Native.GetMacAddress(current.Name, array);
-					byte[] array2 = new byte[36];
+					byte[] macAddress = new byte[6];
+					Native.GetMacAddress(device.Name, macAddress);
+					byte[] discoveryPacket = new byte[36];
 					// Bytes 0 to 5 are all 0xFF, and bytes 6 to 11 carry this adapter's address.
 					// The remaining bytes are fixed.
-					array2[0] = byte.MaxValue;
-					array2[1] = byte.MaxValue;
-					array2[2] = byte.MaxValue;
-					array2[3] = byte.MaxValue;
-					array2[4] = byte.MaxValue;
-					array2[5] = byte.MaxValue;
-					array2[6] = array[0];
-					array2[7] = array[1];
-					array2[8] = array[2];
-					array2[9] = array[3];
-					array2[10] = array[4];
-					array2[11] = array[5];
-					array2[12] = 136;
-					array2[13] = 99;
-					array2[14] = 17;
-					array2[15] = 9;
-					array2[16] = 0;
-					array2[17] = 0;
-					array2[18] = 0;
-					array2[19] = 16;
-					array2[20] = 1;
-					array2[21] = 1;
-					array2[22] = 0;
-					array2[23] = 0;
-					array2[24] = 1;
-					array2[25] = 3;
-					array2[26] = 0;
-					array2[27] = 8;
-					array2[28] = 2;
-					array2[29] = 0;
-					array2[30] = 0;
-					array2[31] = 0;
-					array2[32] = 2;
-					array2[33] = 0;
-					array2[34] = 0;
-					array2[35] = 0;
+					discoveryPacket[0] = byte.MaxValue;
+					discoveryPacket[1] = byte.MaxValue;
+					discoveryPacket[2] = byte.MaxValue;
+					discoveryPacket[3] = byte.MaxValue;
+					discoveryPacket[4] = byte.MaxValue;
+					discoveryPacket[5] = byte.MaxValue;
+					discoveryPacket[6] = macAddress[0];
+					discoveryPacket[7] = macAddress[1];
+					discoveryPacket[8] = macAddress[2];
+					discoveryPacket[9] = macAddress[3];
+					discoveryPacket[10] = macAddress[4];
+					discoveryPacket[11] = macAddress[5];
+					discoveryPacket[12] = 136;
+					discoveryPacket[13] = 99;
+					discoveryPacket[14] = 17;
+					discoveryPacket[15] = (byte)PppoeCode.ActiveDiscoveryInitiation;
+					discoveryPacket[16] = 0;
+					discoveryPacket[17] = 0;
+					discoveryPacket[18] = 0;
+					discoveryPacket[19] = 16;
+					discoveryPacket[20] = 1;
+					discoveryPacket[21] = 1;
+					discoveryPacket[22] = 0;
+					discoveryPacket[23] = 0;
+					discoveryPacket[24] = 1;
+					discoveryPacket[25] = 3;
+					discoveryPacket[26] = 0;
+					discoveryPacket[27] = 8;
+					discoveryPacket[28] = 2;
+					discoveryPacket[29] = 0;
+					discoveryPacket[30] = 0;
+					discoveryPacket[31] = 0;
+					discoveryPacket[32] = 2;
+					discoveryPacket[33] = 0;
+					discoveryPacket[34] = 0;
+					discoveryPacket[35] = 0;
 					// A PcapException on one adapter is swallowed, so the remaining adapters are
 					// still probed.
 					try
@@ -263,22 +261,20 @@ namespace ia
 						// MaxResponsiveness hands each packet over at once; GetNextPacket stops
 						// returning PacketRead when nothing arrives within the 2000 ms read
 						// timeout, which ends the wait for this adapter.
-						current.Open(DeviceModes.Promiscuous | DeviceModes.MaxResponsiveness, 2000);
-						current.SendPacket(array2);
+						device.Open(DeviceModes.Promiscuous | DeviceModes.MaxResponsiveness, 2000);
+						device.SendPacket(discoveryPacket);
 						// The filter is set after sending, and only packets matching "pppoed" are
 						// read back.
-						current.Filter = "pppoed";
+						device.Filter = "pppoed";
 						PacketCapture rawPacket;
-						while (current.GetNextPacket(out rawPacket) == GetPacketStatus.PacketRead)
+						while (device.GetNextPacket(out rawPacket) == GetPacketStatus.PacketRead)
 						{
-							// Only a packet whose byte 15 equals 7 counts as an answer. Other
-							// packets are skipped and reading continues.
-							if (rawPacket.Data[15] == 7)
+							// Only a packet whose byte 15 is the discovery offer code counts as an
+							// answer. Other packets are skipped and reading continues.
+							if (rawPacket.Data[15] == (byte)PppoeCode.ActiveDiscoveryOffer)
 							{
-								flag = true;
-								string text = "";
-								text = "第三步：未发现网络故障。请尝试重新拨号，如仍无法正常拨号，\r\n请联系星河通信宽带客户热线。";
-								this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n" + text;
+								serverAnswered = true;
+								this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n第三步：未发现网络故障。请尝试重新拨号，如仍无法正常拨号，\r\n请联系星河通信宽带客户热线。";
 								this.label1.Refresh();
 								break;
 							}
@@ -289,13 +285,11 @@ namespace ia
 					}
 				}
 			}
-			// flag stays false unless some adapter got an answer, so the failure text appears only
-			// after every adapter was tried.
-			if (!flag)
+			// serverAnswered stays false unless some adapter got an answer, so the failure text appears
+			// only after every adapter was tried.
+			if (!serverAnswered)
 			{
-				string text2 = "";
-				text2 = "查网线是否松动，如仍无法排除故障，请联系星河通信宽带客户热线。";
-				this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n第三步：无法连接到接入服务器，网线与网卡未连接或线路问题，请\r\n检" + text2;
+				this.label1.Text = "第一步：系统检测通过。\r\n第二步：网卡检测通过。\r\n第三步：无法连接到接入服务器，网线与网卡未连接或线路问题，请\r\n检查网线是否松动，如仍无法排除故障，请联系星河通信宽带客户热线。";
 				this.label1.Refresh();
 				this.pictureBox4.Image = Resources.inspect_pic_3;
 			}
@@ -307,9 +301,7 @@ namespace ia
 			{
 				// Stores the negated click point inside the form. While dragging, this is added to
 				// the screen cursor position, so the same spot stays under the cursor.
-				int x = -e.X;
-				int nY = -e.Y;
-				this.mouseOffset = new Point(x, nY);
+				this.mouseOffset = new Point(-e.X, -e.Y);
 				this.isMouseDown = true;
 			}
 		}

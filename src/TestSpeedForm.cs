@@ -30,30 +30,30 @@ namespace ia
 			region.MakeEmpty();
 			Rectangle rectangle = default(Rectangle);
 			rectangle.Height = 1;
-			int num = 0;
-			int num2 = 0;
-			for (int i = 0; i < height; i++)
+			int previousOpaque = 0;
+			int column = 0;
+			for (int row = 0; row < height; row++)
 			{
-				num = 0;
-				num2 = 0;
-				while (num2 < width)
+				previousOpaque = 0;
+				column = 0;
+				while (column < width)
 				{
-					Color pixel = Picture.GetPixel(num2, i);
-					if (num2 == width - 1 || pixel.Equals(TransparentColor))
+					Color pixel = Picture.GetPixel(column, row);
+					if (column == width - 1 || pixel.Equals(TransparentColor))
 					{
-						if (!num.Equals(0))
+						if (!previousOpaque.Equals(0))
 						{
-							rectangle.Width = num2 - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
+							rectangle.Width = column - rectangle.X + (pixel.Equals(TransparentColor) ? 0 : 1);
 							region.Union(rectangle);
 						}
 					}
-					else if (num.Equals(0))
+					else if (previousOpaque.Equals(0))
 					{
-						rectangle.X = num2;
-						rectangle.Y = i;
+						rectangle.X = column;
+						rectangle.Y = row;
 					}
-					num = ((!pixel.Equals(TransparentColor)) ? 1 : 0);
-					num2++;
+					previousOpaque = ((!pixel.Equals(TransparentColor)) ? 1 : 0);
+					column++;
 				}
 			}
 			return region;
@@ -70,44 +70,43 @@ namespace ia
 			labAverageVal.Text = "";
 			lastDownloadedSize = 0L;
 			timer1.Enabled = false;
-			HttpWebResponse responseStream = null;
+			HttpWebResponse response = null;
 			try
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-				responseStream = (HttpWebResponse)request.GetResponse();
+				response = (HttpWebResponse)request.GetResponse();
 				// ContentLength is -1 when the server sends no length; the bar then stays empty.
-				long contentLength = responseStream.ContentLength;
+				long contentLength = response.ContentLength;
 				progressBar1.Maximum = (int)Math.Max(contentLength, 0L);
-				Stream stream = responseStream.GetResponseStream();
-				long num = 0L;
-				DateTime now = DateTime.Now;
+				Stream stream = response.GetResponseStream();
+				long downloadedSize = 0L;
+				DateTime startTime = DateTime.Now;
 				byte[] buffer = new byte[1024];
-				int i = stream.Read(buffer, 0, buffer.Length);
+				int bytesRead = stream.Read(buffer, 0, buffer.Length);
 				if (!timer1.Enabled)
 				{
 					timer1.Enabled = true;
 				}
-				for (; i > 0; i = stream.Read(buffer, 0, buffer.Length))
+				for (; bytesRead > 0; bytesRead = stream.Read(buffer, 0, buffer.Length))
 				{
-					num = (long)i + num;
+					downloadedSize += bytesRead;
 					// Lets timer ticks and repaints run between reads, because the download blocks
 					// the UI thread.
 					Application.DoEvents();
 					if (contentLength > 0)
 					{
-						progressBar1.Value = (int)num;
+						progressBar1.Value = (int)downloadedSize;
 						// Integer percent: 512,000 of 1,024,000 bytes gives 50.
-						labStatus.Text = (num * 100L / contentLength).ToString();
+						labStatus.Text = (downloadedSize * 100L / contentLength).ToString();
 						labStatus.Text += "%";
 					}
-					currentDownloadedSize = num;
+					currentDownloadedSize = downloadedSize;
 				}
 				stream.Close();
-				DateTime now2 = DateTime.Now;
-				TimeSpan timeSpan = now2 - now;
+				TimeSpan timeSpan = DateTime.Now - startTime;
 				// Bytes times 8, divided by milliseconds times 1000, gives megabits per second.
 				// For example, 10,000,000 bytes in 8,000 ms gives 80,000,000 / 8,000,000 = 10.
-				labAverageVal.Text = Math.Round(num * 8L / (timeSpan.TotalMilliseconds * 1000.0), 2).ToString();
+				labAverageVal.Text = Math.Round(downloadedSize * 8L / (timeSpan.TotalMilliseconds * 1000.0), 2).ToString();
 				labAverageVal.Text += "M/S";
 			}
 			catch (Exception ex)
@@ -116,9 +115,9 @@ namespace ia
 			}
 			finally
 			{
-				if (responseStream != null)
+				if (response != null)
 				{
-					responseStream.Close();
+					response.Close();
 				}
 			}
 		}
@@ -147,7 +146,7 @@ namespace ia
 			// The timer fires every 1000 ms, so the byte difference is a per-second amount. For
 			// example, 1,250,000 bytes gives 10,000,000 / 1,000,000 = 10. When no new bytes
 			// arrived, the last value stays on screen.
-			if (unchecked(this.currentDownloadedSize - this.lastDownloadedSize > 0L))
+			if (this.currentDownloadedSize - this.lastDownloadedSize > 0L)
 			{
 				this.labInstantVal.Text = Math.Round((this.currentDownloadedSize - this.lastDownloadedSize) * 8.0 / 1000000.0, 2).ToString();
 				this.labInstantVal.Text += "M/S";
@@ -194,9 +193,7 @@ namespace ia
 			{
 				// Stores the negated click point inside the form, so dragging keeps the same spot
 				// under the cursor.
-				int x = -e.X;
-				int nY = -e.Y;
-				this.mouseOffset = new Point(x, nY);
+				this.mouseOffset = new Point(-e.X, -e.Y);
 				this.isMouseDown = true;
 			}
 		}
