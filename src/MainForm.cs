@@ -148,8 +148,8 @@ namespace ia
 			} else if (e.Error != null) {
 				// Standard Error condition. 
 				RasDialException ex = (RasDialException)e.Error;
-				int errorCode = ((RasException)ex).ErrorCode;
-				if(((RasException)ex).ErrorCode == 629)
+				int errorCode = ex.ErrorCode;
+				if(ex.ErrorCode == 629)
 				{
 					errorCode =691;
 					String str = "用户名或密码错误。\r\n处理建议：请核对用户名和密码是否输入正确，确认账号未欠费或未到期，或稍后重试，如果确认无上述问题，请联系客服热线";
@@ -162,7 +162,7 @@ namespace ia
 				{
 					if(logonRetry >= 1)
 					{
-						MessageBox.Show("错误代码：" + ((RasException)ex).ErrorCode +"\r\n错误信息：" + FormatErrorCode(((RasException)ex).ErrorCode, ex.Message),"错误提示");
+						MessageBox.Show("错误代码：" + ex.ErrorCode +"\r\n错误信息：" + FormatErrorCode(ex.ErrorCode, ex.Message),"错误提示");
 					}
 				}
 				
